@@ -23,7 +23,7 @@ namespace WpfApplication1
             BitmapImage backImg = new BitmapImage(uri);
             ImageBrush backbrush = new ImageBrush(backImg);
             BlankEffect effect = new BlankEffect();
-            effect.PixelColor = System.Windows.Media.Color.FromArgb((byte)255, (byte)0, (byte)255, (byte)0);
+            effect.PixelColor = System.Windows.Media.Color.FromArgb(255, 0, 255, 0);
             effect.Bitmap1 = backbrush;
 
             button1.Effect = effect;
